@@ -102,15 +102,12 @@ public class TestScript : MonoBehaviour
             // The current node of categoryList at index i.
             XmlNode currentNode = categoryList[i];
             // The inner text of the node selected with our path is added to the collected text.
-            tText = tText + string.Empty + currentNode.SelectSingleNode(categoryNode).InnerText;
+            tText = tText + string.Empty + currentNode.InnerText;
 
 
             // This is our only output line to Unity. 
             TestText.text = tText.ToString(); 
-            // The "//" path searches from the document root, not from currentNode, so every pass
-            // reads the first match; with two matches the text is that first node's repeated
-            // twice.
-            Debug.Log(currentNode.SelectSingleNode("//allText/" + tID[IDnumber]).InnerText);
+            Debug.Log(currentNode.InnerText);
            
          }
          

@@ -19,6 +19,23 @@ public class SceneTests
     }
 
     [Fact]
+    public void ClickShowsEachNodeOfTheCategoryThenTheNext()
+    {
+        Engine.RunFrame(scene, "Click");
+        Assert.Equal("AB", scene[1].GetComponent<TestScript>().TestText.text);
+        Engine.RunFrame(scene, "Click");
+        Assert.Equal("C", scene[1].GetComponent<TestScript>().TestText.text);
+    }
+
+    [Fact]
+    public void TutorialTextLeadsToTheWelcome()
+    {
+        Engine.RunFrame(scene, "TutorialText");
+        Engine.RunFrame(scene, "Click");
+        Assert.Equal("Welcome", scene[1].GetComponent<TestScript>().TestText.text);
+    }
+
+    [Fact]
     public void StartUpFindsTheButtonManagerAndItsButtonName()
     {
         buttonManager buttons = scene[0].GetComponent<buttonManager>();
