@@ -102,11 +102,11 @@ public class TestScript : MonoBehaviour
             // The current node of categoryList at index i.
             XmlNode currentNode = categoryList[i];
             // The inner text of the node selected with our path is added to the collected text.
-            tText = tText + string.Empty + currentNode.InnerText;
+            tText = tText + currentNode.InnerText;
 
 
             // This is our only output line to Unity. 
-            TestText.text = tText.ToString(); 
+            TestText.text = tText; 
             Debug.Log(currentNode.InnerText);
            
          }
