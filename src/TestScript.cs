@@ -41,11 +41,10 @@ public class TestScript : MonoBehaviour
     public void Click() 
 
     {
-        // The string variable being declared where the function GetText(); will be assigned to the text in the .txt File.
+        // The function GetText(); is handed the text in the .txt File.
         // If Click is tied to a popup menu in the project this is what starts the refresh. 
-        string tReadLines = mainText.text; 
         // Reparses the whole XML asset on every click.
-        GetText(tReadLines);
+        GetText(mainText.text);
         Debug.Log(tID[IDnumber]);
         NextCategory();
     }
@@ -75,7 +74,7 @@ public class TestScript : MonoBehaviour
         tTextRead.XmlResolver = null;
 
         // The lines from the .txt file are placed in the Load function of the XmlDocument class through a StringReader. 
-        // Read Lines is equal to main Text, or the Text Asset Main Text. Which as created above we see is our .txt file. 
+        // tLines is equal to main Text, or the Text Asset Main Text. Which as created above we see is our .txt file. 
         tTextRead.Load(new StringReader(tLines)); 
 
         // This creates the path to choose the node and path we need using the SelectNodes(); Method on the XML doc, 
